@@ -57,6 +57,21 @@ public abstract class Play : IDisposable
 		At(20 + (cell / 10 - 2) * 75, 80 + 75 * (cell % 10 - 3), 75, 75);
 	}
 
+	// Lays a unit (a code of the board) with its HP on a cell.
+	protected void Put(int cell, int code, int hp)
+	{
+		game.charaH[cell] = code;
+		game.charanowHP[cell] = hp;
+	}
+
+	// Moves the unit at from to the cell to in a running battle; returns the log of that turn.
+	protected string Move(int from, int to)
+	{
+		Cell(from);
+		Cell(to);
+		return game.battlelog[1];
+	}
+
 	protected bool Shows(string text)
 	{
 		return host.screen.Exists(b => b.text.Contains(text));
