@@ -66,7 +66,6 @@ public class Host
 		{
 			Console.WriteLine("Type a button's number, signup NAME, rename NAME or quit.");
 		}
-		Draw();
 		return true;
 	}
 
