@@ -137,11 +137,8 @@ public class JobTests : Play
 	public void Loss()
 	{
 		Launch();
-		Press("ゲームスタート\nGameStart");
 		game.money = 500;
-		Put(25, 11, 1);
-		Put(27, 26, 10);
-		var log = Move(34, 33);
+		var log = LoseTheKing();
 		Assert.Contains("王倒されました\n敗北しました・・・\n資金-186", log);
 		// 500 - turn 1 - 5 for each of the 37 cells not held
 		Assert.Equal(314, game.money);

@@ -72,6 +72,16 @@ public abstract class Play : IDisposable
 		return game.battlelog[1];
 	}
 
+	// Starts a battle in which your king (1 HP) falls to an enemy of type 26 two cells below it,
+	// while the unit at 34 moves up to 33; returns the log of that turn.
+	protected string LoseTheKing()
+	{
+		Press("ゲームスタート\nGameStart");
+		Put(25, 11, 1);
+		Put(27, 26, 10);
+		return Move(34, 33);
+	}
+
 	protected bool Shows(string text)
 	{
 		return host.screen.Exists(b => b.text.Contains(text));

@@ -144,10 +144,7 @@ public class RuleTests : Play
 		game.charaH[23] = 2;
 		game.charaN[1] = 3;
 		game.faze = 5;
-		Press("ゲームスタート\nGameStart");
-		Put(25, 11, 1);
-		Put(27, 26, 10);
-		var log = Move(34, 33);
+		var log = LoseTheKing();
 		Assert.Contains("ゲームオーバーです", log);
 		Assert.Equal(50, game.money);
 		Assert.Equal(1, game.faze);
