@@ -108,6 +108,15 @@ public class JobTests : Play
 		Assert.Equal(2, game.turn);
 		Assert.True(Shows("経過ターン(Turn):2"));
 		Assert.True(Shows("(自ターン)\n敵軍歩兵に4ダメージ反撃で自軍歩兵に4ダメージ\n(敵ターン)"));
+		// A vacated mark (20 or 40) above row 3 or below row 7 is off the board: no move there.
+		Put(23, 1, 10);
+		Put(22, 20, 0);
+		Cell(23);
+		Assert.Equal(2, host.screen.FindAll(b => b.text == "ここに\n移動").Count);
+		Put(27, 1, 10);
+		Put(28, 40, 0);
+		Cell(27);
+		Assert.Equal(2, host.screen.FindAll(b => b.text == "ここに\n移動").Count);
 	}
 
 	[Fact]
