@@ -142,6 +142,7 @@ public class RuleTests : Play
 	{
 		Launch();
 		game.charaH[23] = 2;
+		game.charaH[35] = 9;
 		game.charaN[1] = 3;
 		game.faze = 5;
 		var log = LoseTheKing();
@@ -150,6 +151,9 @@ public class RuleTests : Play
 		Assert.Equal(1, game.faze);
 		Assert.Equal(new[] { 0, 0, 11, 0, 0 }, game.charaH[23..28]);
 		Assert.Equal(new[] { 0, 1, 1, 1, 0 }, game.charaH[33..38]);
+		// The new units and level 1's enemy king start with full HP.
+		Assert.Equal(new[] { 10, 10, 10 }, game.charanowHP[34..37]);
+		Assert.Equal(30, game.charanowHP[95]);
 		Assert.All(game.charaN[0..12], n => Assert.Equal(0, n));
 		Assert.Equal(1, PlayerPrefs.GetInt("tbjf", 0));
 		Assert.StartsWith("0,0,0,", PlayerPrefs.GetString("tbjc", ""));
