@@ -5,10 +5,6 @@ using UnityEngine;
 /// GetComponent&lt;main&gt;(). charaH must have at least 98 elements.
 /// </summary>
 public class CharaStatRoller : MonoBehaviour {
-    public CharaStatRoller()
-    {
-    }
-
 
 	void Start () {
 	
@@ -21,11 +17,11 @@ public class CharaStatRoller : MonoBehaviour {
 
 
 	/// <summary>
-	/// Fills ten stat slots of charaH for the level in i: indices 83-87 and 93-97. A level of 0
+	/// Fills ten stat slots of charaH for the level: indices 83-87 and 93-97. A level of 0
 	/// matches no branch, so those slots keep whatever values they already had. The base slots are
 	/// still set to 40.
 	/// </summary>
-	public void RollStats(int i){
+	public void RollStats(int level){
 
 		// Every call overwrites these twenty base slots with 40, whatever the level. Indices
 		// 48-52, 58-62, 68-72 and 78-82 are skipped and never written here.
@@ -44,84 +40,84 @@ public class CharaStatRoller : MonoBehaviour {
 		// Levels 1-37 use fixed values in bands of three levels, except 25-28, which is four. Each
 		// band repeats the previous band and raises a few slots. That keeps every slot
 		// non-decreasing as the level rises.
-		if(i==1 || i==2 || i==3){
+		if(level==1 || level==2 || level==3){
 			GetComponent<main>().charaH[83] = 20;GetComponent<main>().charaH[84] = 21;
 			GetComponent<main>().charaH[85] = 21;GetComponent<main>().charaH[86] = 21;
 			GetComponent<main>().charaH[87] = 20;GetComponent<main>().charaH[93] = 20;
 			GetComponent<main>().charaH[94] = 20;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 20;GetComponent<main>().charaH[97] = 20;
 		}
-		if(i==4 || i==5 || i==6){
+		if(level==4 || level==5 || level==6){
 			GetComponent<main>().charaH[83] = 21;GetComponent<main>().charaH[84] = 21;
 			GetComponent<main>().charaH[85] = 21;GetComponent<main>().charaH[86] = 21;
 			GetComponent<main>().charaH[87] = 21;GetComponent<main>().charaH[93] = 20;
 			GetComponent<main>().charaH[94] = 20;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 20;GetComponent<main>().charaH[97] = 20;
 		}
-		if(i==7 || i==8 || i==9){
+		if(level==7 || level==8 || level==9){
 			GetComponent<main>().charaH[83] = 21;GetComponent<main>().charaH[84] = 22;
 			GetComponent<main>().charaH[85] = 22;GetComponent<main>().charaH[86] = 22;
 			GetComponent<main>().charaH[87] = 21;GetComponent<main>().charaH[93] = 20;
 			GetComponent<main>().charaH[94] = 20;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 20;GetComponent<main>().charaH[97] = 20;
 		}
-		if(i==10 || i==11 || i==12){
+		if(level==10 || level==11 || level==12){
 			GetComponent<main>().charaH[83] = 21;GetComponent<main>().charaH[84] = 22;
 			GetComponent<main>().charaH[85] = 22;GetComponent<main>().charaH[86] = 22;
 			GetComponent<main>().charaH[87] = 21;GetComponent<main>().charaH[93] = 20;
 			GetComponent<main>().charaH[94] = 21;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 21;GetComponent<main>().charaH[97] = 20;
 		}
-		if(i==13 || i==14 || i==15){
+		if(level==13 || level==14 || level==15){
 			GetComponent<main>().charaH[83] = 21;GetComponent<main>().charaH[84] = 22;
 			GetComponent<main>().charaH[85] = 22;GetComponent<main>().charaH[86] = 22;
 			GetComponent<main>().charaH[87] = 21;GetComponent<main>().charaH[93] = 20;
 			GetComponent<main>().charaH[94] = 23;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 23;GetComponent<main>().charaH[97] = 20;
 		}
-		if(i==16 || i==17 || i==18){
+		if(level==16 || level==17 || level==18){
 			GetComponent<main>().charaH[83] = 21;GetComponent<main>().charaH[84] = 22;
 			GetComponent<main>().charaH[85] = 22;GetComponent<main>().charaH[86] = 22;
 			GetComponent<main>().charaH[87] = 21;GetComponent<main>().charaH[93] = 23;
 			GetComponent<main>().charaH[94] = 23;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 23;GetComponent<main>().charaH[97] = 23;
 		}
-		if(i==19 || i==20 || i==21){
+		if(level==19 || level==20 || level==21){
 			GetComponent<main>().charaH[83] = 22;GetComponent<main>().charaH[84] = 24;
 			GetComponent<main>().charaH[85] = 24;GetComponent<main>().charaH[86] = 24;
 			GetComponent<main>().charaH[87] = 22;GetComponent<main>().charaH[93] = 23;
 			GetComponent<main>().charaH[94] = 23;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 23;GetComponent<main>().charaH[97] = 23;
 		}
-		if(i==22 || i==23 || i==24){
+		if(level==22 || level==23 || level==24){
 			GetComponent<main>().charaH[83] = 25;GetComponent<main>().charaH[84] = 24;
 			GetComponent<main>().charaH[85] = 24;GetComponent<main>().charaH[86] = 24;
 			GetComponent<main>().charaH[87] = 25;GetComponent<main>().charaH[93] = 23;
 			GetComponent<main>().charaH[94] = 23;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 23;GetComponent<main>().charaH[97] = 23;
 		}
-		if(i==25 || i==26 || i==27 || i==28){
+		if(level==25 || level==26 || level==27 || level==28){
 			GetComponent<main>().charaH[83] = 25;GetComponent<main>().charaH[84] = 24;
 			GetComponent<main>().charaH[85] = 24;GetComponent<main>().charaH[86] = 24;
 			GetComponent<main>().charaH[87] = 25;GetComponent<main>().charaH[93] = 23;
 			GetComponent<main>().charaH[94] = 26;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 26;GetComponent<main>().charaH[97] = 23;
 		}
-		if(i==29 || i==30 || i==31){
+		if(level==29 || level==30 || level==31){
 			GetComponent<main>().charaH[83] = 25;GetComponent<main>().charaH[84] = 24;
 			GetComponent<main>().charaH[85] = 24;GetComponent<main>().charaH[86] = 24;
 			GetComponent<main>().charaH[87] = 25;GetComponent<main>().charaH[93] = 28;
 			GetComponent<main>().charaH[94] = 26;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 26;GetComponent<main>().charaH[97] = 28;
 		}
-		if(i==32 || i==33 || i==34){
+		if(level==32 || level==33 || level==34){
 			GetComponent<main>().charaH[83] = 29;GetComponent<main>().charaH[84] = 24;
 			GetComponent<main>().charaH[85] = 24;GetComponent<main>().charaH[86] = 24;
 			GetComponent<main>().charaH[87] = 29;GetComponent<main>().charaH[93] = 28;
 			GetComponent<main>().charaH[94] = 26;GetComponent<main>().charaH[95] = 31;
 			GetComponent<main>().charaH[96] = 26;GetComponent<main>().charaH[97] = 28;
 		}
-		if(i==35 || i==36 || i==37){
+		if(level==35 || level==36 || level==37){
 			GetComponent<main>().charaH[83] = 29;GetComponent<main>().charaH[84] = 24;
 			GetComponent<main>().charaH[85] = 30;GetComponent<main>().charaH[86] = 24;
 			GetComponent<main>().charaH[87] = 29;GetComponent<main>().charaH[93] = 28;
@@ -134,7 +130,7 @@ public class CharaStatRoller : MonoBehaviour {
 		// From level 38 the slots are rolled. The ranges are set so that the band minimum stays
 		// near the fixed values of level 37. The maximum for 83/87 is 25 here, below the fixed 29
 		// that level 35-37 gives.
-		if(i>=38 && i<=49){
+		if(level>=38 && level<=49){
 			// Random.Range with int arguments excludes the upper bound. Range(21,26) therefore
 			// yields 21 to 25, and Range(25,31) yields 25 to 30.
 			GetComponent<main>().charaH[83] = Random.Range(21,26);
@@ -153,7 +149,7 @@ public class CharaStatRoller : MonoBehaviour {
 		}
 
 
-		if(i>=50 && i<=59){
+		if(level>=50 && level<=59){
 			// Each ten-level band from 50 to 99 lifts only the range for slots 83/87 by one. For
 			// 50-59 that is 22-26, and for 90-99 it is 26-30. The other slots keep the same ranges
 			// up to level 99.
@@ -169,7 +165,7 @@ public class CharaStatRoller : MonoBehaviour {
 			GetComponent<main>().charaH[97] = Random.Range(25,29);
 		}
 
-		if(i>=60 && i<=69){
+		if(level>=60 && level<=69){
 			GetComponent<main>().charaH[83] = Random.Range(23,28);
 			GetComponent<main>().charaH[84] = Random.Range(25,31);
 			GetComponent<main>().charaH[85] = 30;
@@ -182,7 +178,7 @@ public class CharaStatRoller : MonoBehaviour {
 			GetComponent<main>().charaH[97] = Random.Range(25,29);
 		}
 
-		if(i>=70 && i<=79){
+		if(level>=70 && level<=79){
 			GetComponent<main>().charaH[83] = Random.Range(24,29);
 			GetComponent<main>().charaH[84] = Random.Range(25,31);
 			GetComponent<main>().charaH[85] = 30;
@@ -195,7 +191,7 @@ public class CharaStatRoller : MonoBehaviour {
 			GetComponent<main>().charaH[97] = Random.Range(25,29);
 		}
 
-		if(i>=80 && i<=89){
+		if(level>=80 && level<=89){
 			GetComponent<main>().charaH[83] = Random.Range(25,30);
 			GetComponent<main>().charaH[84] = Random.Range(25,31);
 			GetComponent<main>().charaH[85] = 30;
@@ -208,7 +204,7 @@ public class CharaStatRoller : MonoBehaviour {
 			GetComponent<main>().charaH[97] = Random.Range(25,29);
 		}
 
-		if(i>=90 && i<=99){
+		if(level>=90 && level<=99){
 			GetComponent<main>().charaH[83] = Random.Range(26,31);
 			GetComponent<main>().charaH[84] = Random.Range(25,31);
 			GetComponent<main>().charaH[85] = 30;
@@ -221,7 +217,7 @@ public class CharaStatRoller : MonoBehaviour {
 			GetComponent<main>().charaH[97] = Random.Range(25,29);
 		}
 
-		if(i>=100 && i<=199){
+		if(level>=100 && level<=199){
 			// From level 100 every rolled slot has a minimum of 26. Slots 93/97 are still capped
 			// at 28, rising to 29 at 200-299 and to 30 at 300-499.
 			GetComponent<main>().charaH[83] = Random.Range(26,31);
@@ -236,7 +232,7 @@ public class CharaStatRoller : MonoBehaviour {
 			GetComponent<main>().charaH[97] = Random.Range(26,29);
 		}
 
-		if(i>=200 && i<=299){
+		if(level>=200 && level<=299){
 			GetComponent<main>().charaH[83] = Random.Range(26,31);
 			GetComponent<main>().charaH[84] = Random.Range(26,31);
 			GetComponent<main>().charaH[85] = 30;
@@ -250,7 +246,7 @@ public class CharaStatRoller : MonoBehaviour {
 		}
 
 
-		if(i>=300 && i<=499){
+		if(level>=300 && level<=499){
 			GetComponent<main>().charaH[83] = Random.Range(26,31);
 			GetComponent<main>().charaH[84] = Random.Range(26,31);
 			GetComponent<main>().charaH[85] = 30;
@@ -264,7 +260,7 @@ public class CharaStatRoller : MonoBehaviour {
 		}
 
 
-		if(i>=500){
+		if(level>=500){
 			// Range(28,31) gives 28-30 for every rolled slot. No rolled value reaches 31, which
 			// only slot 95 holds.
 			GetComponent<main>().charaH[83] = Random.Range(28,31);
@@ -281,7 +277,7 @@ public class CharaStatRoller : MonoBehaviour {
 
 		// Negative levels roll the same ranges as levels of 500 and above, so they are not treated
 		// as low levels.
-		if(i<=-1){
+		if(level<=-1){
 			GetComponent<main>().charaH[83] = Random.Range(28,31);
 			GetComponent<main>().charaH[84] = Random.Range(28,31);
 			GetComponent<main>().charaH[85] = 30;
